@@ -1,0 +1,19 @@
+namespace Basemapz
+{
+	// This class carries one exported basemap to the route's static-object file.
+	internal class TrainzBasemapCarrier
+	{
+		public string Kuid { get; private set; }
+		public int BaseboardX { get; private set; }
+		public int BaseboardY { get; private set; }
+		public int Layer { get; private set; }
+
+		public TrainzBasemapCarrier(string kuid, int baseboardX, int baseboardY, int layer)
+		{
+			this.Kuid = kuid;
+			this.BaseboardX = baseboardX;
+			this.BaseboardY = baseboardY;
+			this.Layer = layer;
+		}
+	}
+}
