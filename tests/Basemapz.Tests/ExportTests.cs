@@ -62,6 +62,9 @@ namespace Basemapz.Tests
 				new { Start = "1000", User = "123456", Author = "Tester", Route = true, RouteKuid = "", Message = "Please enter a Route KUID Number." },
 				new { Start = "1000", User = "123456", Author = "Tester", Route = true, RouteKuid = "r", Message = "The Route KUID must be a numeric integer value." },
 			};
+			Properties.Settings.Default.Trainz_StartingKuid = Properties.Settings.Default.Trainz_UserID = "";
+			Properties.Settings.Default.Trainz_AuthorName = Properties.Settings.Default.Trainz_RouteKuid = "";
+			Properties.Settings.Default.Trainz_CreateRoute = false;
 			int step = 0;
 			DialogResult result = DialogResult.None;
 			var messages = Ui.Drive(() => result = new frmExportParams().ShowDialog(), dialog => {
