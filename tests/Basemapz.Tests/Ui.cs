@@ -22,20 +22,26 @@ namespace Basemapz.Tests
 		}
 
 		// Runs the action; every 100 ms each dialog open above the main window is handed to
-		// answerDialog, and each message box is recorded and closed. Returns the messages.
+		// answerDialog, and each message box is recorded and closed. A dialog that is not
+		// answered, or not closed within a minute, is closed. Returns the messages.
 		public static List<string> Drive(Action action, Action<Form> answerDialog = null)
 		{
 			List<string> messages = new List<string>();
 			bool answering = false;
+			int ticks = 0;
 			using (Timer timer = new Timer { Interval = 100 }) {
 				timer.Tick += (s, e) => {
+					ticks++;
 					foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) {
 						if (form is frmMain || !form.Visible) continue;
 						if (form.GetType().Name == "MessageBoxForm") {
 							messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
 							form.Close();
 						}
-						else if (!answering && answerDialog != null) {
+						else if (answerDialog == null || ticks > 600) {
+							form.Close();
+						}
+						else if (!answering) {
 							// Answered from the dialog's own message loop, so that the message
 							// boxes that answer opens are seen by the next ticks.
 							answering = true;
