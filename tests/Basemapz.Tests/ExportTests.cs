@@ -46,6 +46,10 @@ namespace Basemapz.Tests
 				Assert.Contains("kuid               <kuid2:123456:2000:1>", config);
 				Assert.Contains("  2                <kuid2:123456:1000:1>", config);
 				Assert.Contains("  3                <kuid2:123456:1001:1>", config);
+				// each static object stands on the ground's cell of its own baseboard (2 x 1 here)
+				int[] gnd = TrainzWriterTests.ReadInts(Path.Combine(route, "mapfile.gnd"), 2 + 2 * 3);
+				int[] obs = TrainzWriterTests.ReadInts(Path.Combine(route, "mapfile.obs"), 2 + 2 * 9);
+				Assert.Equal(new[] { gnd[2], gnd[3], gnd[5], gnd[6] }, new[] { obs[5], obs[6], obs[14], obs[15] });
 				main.Close();
 			}
 		}

@@ -8,7 +8,7 @@ namespace Basemapz.Tests
 {
 	public class TrainzWriterTests
 	{
-		private static int[] ReadInts(string file, int count)
+		internal static int[] ReadInts(string file, int count)
 		{
 			using (BinaryReader br = new BinaryReader(File.OpenRead(file))) {
 				int[] values = new int[count];
@@ -32,8 +32,8 @@ namespace Basemapz.Tests
 		{
 			string folder = Path.GetDirectoryName(Ui.NewPlan());
 			var carriers = new List<TrainzBasemapCarrier> {
-				new TrainzBasemapCarrier("<kuid2:123456:1000:1>", 0, 1, 1),
-				new TrainzBasemapCarrier("<kuid2:123456:1001:1>", 2, 0, 1),
+				new TrainzBasemapCarrier("<kuid2:123456:1000:1>", 1, 0, 1),
+				new TrainzBasemapCarrier("<kuid2:123456:1001:1>", 0, 2, 1),
 			};
 			using (frmMain owner = new frmMain()) new TrainzObsWriter().WriteFile(owner, carriers, folder);
 			int[] values = ReadInts(Path.Combine(folder, "mapfile.obs"), 2 + 2 * 9);
