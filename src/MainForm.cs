@@ -243,7 +243,6 @@ namespace Basemapz
 			picPreview.Image = null;
 			picPreview.BackColor = Color.White;
 			pbrRenderRoute.Value = 0;
-			pbrRenderRoute.Maximum = 6 + baseboardCount;
 
 			if ( bmpPreview != null )
 			{
@@ -338,6 +337,7 @@ namespace Basemapz
 				baseboardCount = bbExtentX * bbExtentY;
 			}
 
+			pbrRenderRoute.Maximum = 6 + baseboardCount;
 			txtXBB.Text = bbExtentX.ToString ( );
 			txtYBB.Text = bbExtentY.ToString ( );
 			txtTotalBBValue.Text = baseboardCount.ToString ( );
@@ -700,6 +700,7 @@ namespace Basemapz
 
 									string processOutput = meshBuilder.StandardOutput.ReadToEnd ( );
 									meshBuilder.WaitForExit ( );
+									meshBuilder.Dispose ( );
 
 									this.AddToExportLog ( processOutput );
 
