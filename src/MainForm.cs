@@ -312,8 +312,8 @@ namespace Basemapz
 			float xDimInches = Convert.ToSingle ( updXDimInches.Value );
 			float yDimFeet = Convert.ToSingle ( updYDimFeet.Value );
 			float yDimInches = Convert.ToSingle ( updYDimInches.Value );
-			dimensionX = ( ( ( ( float ) xDimFeet * 12.0F ) + ( float ) xDimInches ) * 100.0F );
-			dimensionY = ( ( ( ( float ) yDimFeet * 12.0F ) + ( float ) yDimInches ) * 100.0F );
+			dimensionX = ( ( ( xDimFeet * 12.0F ) + xDimInches ) * 100.0F );
+			dimensionY = ( ( ( yDimFeet * 12.0F ) + yDimInches ) * 100.0F );
 			float bbX = ( ( dimensionX / 100.0F ) * scaleFactor ) * 0.0254F;
 			float bbY = ( ( dimensionY / 100.0F ) * scaleFactor ) * 0.0254F;
 			bbExtentX = 1;
@@ -344,8 +344,8 @@ namespace Basemapz
 			pbrRenderRoute.Increment ( 1 );
 
 			// Calculate the total rendered image width & height.
-			float width = ( ( ( ( float ) bbExtentX * 720.0F ) * 39.3701F ) * 100.0F ) / scaleFactor;
-			float height = ( ( ( ( float ) bbExtentY * 720.0F ) * 39.3701F ) * 100.0F ) / scaleFactor;
+			float width = ( ( ( bbExtentX * 720.0F ) * 39.3701F ) * 100.0F ) / scaleFactor;
+			float height = ( ( ( bbExtentY * 720.0F ) * 39.3701F ) * 100.0F ) / scaleFactor;
 
 			try
 			{
@@ -376,8 +376,8 @@ namespace Basemapz
 
 					using ( Graphics gfxPreview = Graphics.FromImage ( bmpPreview ) )
 					{
-						float dstRectLeft = ( ( float ) bmpPreview.Width - originalWidth ) / 2.0F;
-						float dstRectTop = ( ( float ) bmpPreview.Height - originalHeight ) / 2.0F;
+						float dstRectLeft = ( bmpPreview.Width - originalWidth ) / 2.0F;
+						float dstRectTop = ( bmpPreview.Height - originalHeight ) / 2.0F;
 
 						// Fill the target image with a solid color, all the better to
 						// see any non-rendered areas from the user's perspective.
@@ -396,15 +396,12 @@ namespace Basemapz
 						gfxPreview.DrawImage ( bmpOriginal, dstRectAll );
 						pbrRenderRoute.Increment ( 1 );
 
-						float srcRectWidthMaxMaxX = dstRectAll.Width;
-						float srcRectWidthMaxMaxY = dstRectAll.Height;
-
 						// Visualize the chunking process by drawing a rectangle around each
 						// to-be-processed basemap and Trainz boundary rectangle set.
 						using ( Pen pen = new Pen ( Color.Purple, 20.0F ) )
 						{
-							float chunkWidth = ( float ) renderWidth / ( float ) bbExtentX;
-							float chunkHeight = ( float ) renderHeight / ( float ) bbExtentY;
+							float chunkWidth = ( float ) renderWidth / bbExtentX;
+							float chunkHeight = ( float ) renderHeight / bbExtentY;
 
 							for ( int xTrackChunk = 0 ; xTrackChunk < bbExtentX ; xTrackChunk++ )
 							{
@@ -412,39 +409,39 @@ namespace Basemapz
 								{
 									RectangleF boundaryRect = new RectangleF
 									(
-										( float ) xTrackChunk * chunkWidth,
-										( float ) yTrackChunk * chunkHeight,
+										xTrackChunk * chunkWidth,
+										yTrackChunk * chunkHeight,
 										chunkWidth,
 										chunkHeight
 									);
 									gfxPreview.DrawRectangle ( pen, boundaryRect.X, boundaryRect.Y, boundaryRect.Width, boundaryRect.Height );
 
-									srcChunks[ xTrackChunk, yTrackChunk ].X = ( ( ( float ) xTrackChunk * chunkWidth ) - dstRectAll.X ) / srcRectWidthMaxMaxX;
+									srcChunks[ xTrackChunk, yTrackChunk ].X = ( ( xTrackChunk * chunkWidth ) - dstRectAll.X ) / dstRectAll.Width;
 									if ( srcChunks[ xTrackChunk, yTrackChunk ].X < 0.0F ) srcChunks[ xTrackChunk, yTrackChunk ].X = 0.0F;
 									if ( srcChunks[ xTrackChunk, yTrackChunk ].X > 1.0F ) srcChunks[ xTrackChunk, yTrackChunk ].X = 1.0F;
 
-									srcChunks[ xTrackChunk, yTrackChunk ].Y = ( ( ( float ) yTrackChunk * chunkHeight ) - dstRectAll.Y ) / srcRectWidthMaxMaxY;
+									srcChunks[ xTrackChunk, yTrackChunk ].Y = ( ( yTrackChunk * chunkHeight ) - dstRectAll.Y ) / dstRectAll.Height;
 									if ( srcChunks[ xTrackChunk, yTrackChunk ].Y < 0.0F ) srcChunks[ xTrackChunk, yTrackChunk ].Y = 0.0F;
 									if ( srcChunks[ xTrackChunk, yTrackChunk ].Y > 1.0F ) srcChunks[ xTrackChunk, yTrackChunk ].Y = 1.0F;
 
-									srcChunks[ xTrackChunk, yTrackChunk ].Width = ( ( ( float ) ( xTrackChunk + 1 ) * chunkWidth ) - dstRectAll.X ) / srcRectWidthMaxMaxX;
+									srcChunks[ xTrackChunk, yTrackChunk ].Width = ( ( ( xTrackChunk + 1 ) * chunkWidth ) - dstRectAll.X ) / dstRectAll.Width;
 									if ( srcChunks[ xTrackChunk, yTrackChunk ].Width > 1.0F ) srcChunks[ xTrackChunk, yTrackChunk ].Width = 1.0F;
 
-									srcChunks[ xTrackChunk, yTrackChunk ].Height = ( ( ( float ) ( yTrackChunk + 1 ) * chunkHeight ) - dstRectAll.Y ) / srcRectWidthMaxMaxY;
+									srcChunks[ xTrackChunk, yTrackChunk ].Height = ( ( ( yTrackChunk + 1 ) * chunkHeight ) - dstRectAll.Y ) / dstRectAll.Height;
 									if ( srcChunks[ xTrackChunk, yTrackChunk ].Height > 1.0F ) srcChunks[ xTrackChunk, yTrackChunk ].Height = 1.0F;
 
-									dstChunks[ xTrackChunk, yTrackChunk ].X = ( ( ( float ) dstRectAll.X - ( float ) boundaryRect.X ) / ( float ) chunkWidth );
+									dstChunks[ xTrackChunk, yTrackChunk ].X = ( ( dstRectAll.X - boundaryRect.X ) / chunkWidth );
 									if ( dstChunks[ xTrackChunk, yTrackChunk ].X < 0.0F ) dstChunks[ xTrackChunk, yTrackChunk ].X = 0.0F;
 									if ( dstChunks[ xTrackChunk, yTrackChunk ].X > 1.0F ) dstChunks[ xTrackChunk, yTrackChunk ].X = 1.0F;
 
-									dstChunks[ xTrackChunk, yTrackChunk ].Y = ( ( ( float ) dstRectAll.Y - ( float ) boundaryRect.Y ) / ( float ) chunkHeight );
+									dstChunks[ xTrackChunk, yTrackChunk ].Y = ( ( dstRectAll.Y - boundaryRect.Y ) / chunkHeight );
 									if ( dstChunks[ xTrackChunk, yTrackChunk ].Y < 0.0F ) dstChunks[ xTrackChunk, yTrackChunk ].Y = 0.0F;
 									if ( dstChunks[ xTrackChunk, yTrackChunk ].Y > 1.0F ) dstChunks[ xTrackChunk, yTrackChunk ].Y = 1.0F;
 
-									dstChunks[ xTrackChunk, yTrackChunk ].Width = ( ( ( float ) dstRectAll.Right - ( float ) boundaryRect.X ) / ( float ) chunkWidth );
+									dstChunks[ xTrackChunk, yTrackChunk ].Width = ( ( dstRectAll.Right - boundaryRect.X ) / chunkWidth );
 									if ( dstChunks[ xTrackChunk, yTrackChunk ].Width > 1.0F ) dstChunks[ xTrackChunk, yTrackChunk ].Width = 1.0F;
 
-									dstChunks[ xTrackChunk, yTrackChunk ].Height = ( ( ( float ) dstRectAll.Bottom - ( float ) boundaryRect.Y ) / ( float ) chunkHeight );
+									dstChunks[ xTrackChunk, yTrackChunk ].Height = ( ( dstRectAll.Bottom - boundaryRect.Y ) / chunkHeight );
 									if ( dstChunks[ xTrackChunk, yTrackChunk ].Height > 1.0F ) dstChunks[ xTrackChunk, yTrackChunk ].Height = 1.0F;
 									pbrRenderRoute.Increment ( 1 );
 								}
