@@ -474,7 +474,7 @@ namespace Basemapz
 			finally
 			{
 				// Enable the export control once the preview is rendered
-				btnGenerateBasemaps.Enabled = ( picPreview.Image == null ) ? false : true;
+				btnGenerateBasemaps.Enabled = ( picPreview.Image != null );
 				this.Enabled = true;
 			}
 		}
