@@ -1054,9 +1054,9 @@ namespace Basemapz
 				logStream.WriteLine ( "================================================================================" );
 				logStream.WriteLine ( "EXPORT ACTION LOG" );
 				logStream.WriteLine ( "================================================================================" );
-				logStream.WriteLine ( "App Name:         Basemapz" );
-				logStream.WriteLine ( "App Version:      0.9.1" );
-				logStream.WriteLine ( "App Release Date: 04-Dec-2016" );
+				logStream.WriteLine ( "App Name:         " + Program.APP_NAME );
+				logStream.WriteLine ( "App Version:      " + Program.APP_VERSION );
+				logStream.WriteLine ( "App Release Date: " + Program.APP_RELDATE );
 				logStream.WriteLine ( "================================================================================" );
 				logStream.WriteLine ( );
 			}
