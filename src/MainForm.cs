@@ -356,19 +356,19 @@ namespace Basemapz
 
 					float originalWidth = bmpOriginal.Width;
 					float originalHeight = bmpOriginal.Height;
-					float pixelsPerChunkX = originalWidth / dimensionX;
-					float pixelsPerChunkY = originalHeight / dimensionY;
-					Int32 renderWidth = Convert.ToInt32 ( width * pixelsPerChunkX );
-					Int32 renderHeight = Convert.ToInt32 ( height * pixelsPerChunkY );
+					float pixelsPerHundredthX = originalWidth / dimensionX;
+					float pixelsPerHundredthY = originalHeight / dimensionY;
+					Int32 renderWidth = Convert.ToInt32 ( width * pixelsPerHundredthX );
+					Int32 renderHeight = Convert.ToInt32 ( height * pixelsPerHundredthY );
 
 					while ( ( renderWidth > 10000 ) || ( renderHeight > 10000 ) )
 					{
 						originalWidth /= 2;
 						originalHeight /= 2;
-						pixelsPerChunkX = originalWidth / dimensionX;
-						pixelsPerChunkY = originalHeight / dimensionY;
-						renderWidth = Convert.ToInt32 ( width * pixelsPerChunkX );
-						renderHeight = Convert.ToInt32 ( height * pixelsPerChunkY );
+						pixelsPerHundredthX = originalWidth / dimensionX;
+						pixelsPerHundredthY = originalHeight / dimensionY;
+						renderWidth = Convert.ToInt32 ( width * pixelsPerHundredthX );
+						renderHeight = Convert.ToInt32 ( height * pixelsPerHundredthY );
 					}
 
 					bmpPreview = new Bitmap ( renderWidth, renderHeight );
