@@ -602,14 +602,14 @@ namespace Basemapz
 									pbrGenerateBasemaps.Increment ( 1 );
 									Application.DoEvents ( );
 
-									string imFile = Path.Combine ( folderPath, fileBase + ".xml" );
+									string xmlFile = Path.Combine ( folderPath, fileBase + ".xml" );
 
-									this.AddToExportLog ( String.Format ( "Create the Mesh Importer XML file for basemap X:{0} Y:{1}\nat '{2}'", xTrackChunk, yTrackChunk, imFile ) );
-									using ( FileStream fs = File.Create ( imFile ) )
+									this.AddToExportLog ( String.Format ( "Create the Mesh Importer XML file for basemap X:{0} Y:{1}\nat '{2}'", xTrackChunk, yTrackChunk, xmlFile ) );
+									using ( FileStream fs = File.Create ( xmlFile ) )
 									{
 										StreamWriter sw = new StreamWriter ( fs );
 
-										this.AddToExportLog ( String.Format ( "Write to the Mesh Importer XML file for basemap X:{0} Y:{1}\nat '{2}'", xTrackChunk, yTrackChunk, imFile ) );
+										this.AddToExportLog ( String.Format ( "Write to the Mesh Importer XML file for basemap X:{0} Y:{1}\nat '{2}'", xTrackChunk, yTrackChunk, xmlFile ) );
 										sw.WriteLine ( "<trainzImport>" );
 										sw.WriteLine ( "  <version>1</version>" );
 										sw.WriteLine ( "  <mesh>" );
@@ -687,7 +687,7 @@ namespace Basemapz
 
 									Process meshBuilder = new Process ( );
 									meshBuilder.StartInfo.FileName = meshProcessor;
-									meshBuilder.StartInfo.Arguments = String.Format ( "-ke -outputKIN false -inFile \"{0}\" -outFile \"{1}\"", imFile, rawFile );
+									meshBuilder.StartInfo.Arguments = String.Format ( "-ke -outputKIN false -inFile \"{0}\" -outFile \"{1}\"", xmlFile, rawFile );
 									meshBuilder.StartInfo.RedirectStandardOutput = true;
 									meshBuilder.StartInfo.UseShellExecute = false;
 									meshBuilder.StartInfo.CreateNoWindow = true;
@@ -704,8 +704,8 @@ namespace Basemapz
 									pbrGenerateBasemaps.Increment ( 1 );
 									Application.DoEvents ( );
 
-									this.AddToExportLog ( String.Format ( "Delete the intermediate XML file for basemap X:{0} Y:{1}\nat '{2}'", xTrackChunk, yTrackChunk, imFile ) );
-									File.Delete ( imFile );
+									this.AddToExportLog ( String.Format ( "Delete the intermediate XML file for basemap X:{0} Y:{1}\nat '{2}'", xTrackChunk, yTrackChunk, xmlFile ) );
+									File.Delete ( xmlFile );
 
 									pbrGenerateBasemaps.Increment ( 1 );
 									Application.DoEvents ( );
